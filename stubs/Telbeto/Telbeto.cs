@@ -1,4 +1,4 @@
-// Stand-in for the maker's shared Telbeto packages, which can't be had here: only the members this library uses.
+// Stand-in for the maker's shared Telbeto packages: only the members this library uses.
 using System.Collections.Generic;
 
 namespace Telbeto.System.Types
@@ -13,13 +13,9 @@ namespace Telbeto.System.Types
     public T Data { get; set; }
   }
 
-  public class Address
-  {
-  }
+  public class Address { }
 
-  public class Product
-  {
-  }
+  public class Product { }
 }
 
 namespace Telbeto.System.ApiClient

@@ -1,8 +1,7 @@
 namespace Telbeto.Fraud.Client.Abstraction.Models.Rule;
 
 /// <summary>
-/// A rule that produces its Percentage for a payment whose PaymentRequest property named Field holds
-/// Value, compared as text.
+/// Produces its Percentage for a payment whose property named Field holds Value, compared as text.
 /// </summary>
 public class FraudRule
 {

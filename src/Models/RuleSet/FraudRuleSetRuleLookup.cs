@@ -3,7 +3,7 @@ using System;
 namespace Telbeto.Fraud.Client.Abstraction.Models.RuleSet;
 
 /// <summary>
-/// One row of a rule set's rule listing, with the rule's status within that set.
+/// One rule of a rule set listing, with its status in that set.
 /// </summary>
 public class FraudRuleSetRuleLookup
 {

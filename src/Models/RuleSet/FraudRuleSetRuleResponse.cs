@@ -4,7 +4,7 @@ using Telbeto.System.Types;
 namespace Telbeto.Fraud.Client.Abstraction.Models.RuleSet;
 
 /// <summary>
-/// One rule of a rule set, with its status within that set.
+/// One rule of a rule set, with its status in that set.
 /// </summary>
 public class FraudRuleSetRuleResponse : ResponseBase
 {
